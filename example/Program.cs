@@ -25,8 +25,9 @@ static class Program
         AudioStudyForm wizard = new AudioStudyForm();
         wizard.SetStudyConfiguration(window);
         wizard.SetLocalization(new Localization());
-        // Mono hands an exception thrown in Load to Application.ThreadException instead of out of
-        // ShowDialog: the user sees its message, and the wizard closes.
+        // Mono hands an exception thrown in the wizard's handlers, Load's refusal included, to
+        // Application.ThreadException instead of out of ShowDialog: the user sees its message, and
+        // the wizard closes.
         Application.ThreadException += (sender, e) =>
         {
             MessageBox.Show(e.Exception.Message);
