@@ -239,10 +239,12 @@ public class WizardTests : IDisposable
             writer.Write(0);
             writer.Write("WAVEfmt ".ToCharArray());
             writer.Write(16);
-            writer.Write(new short[] { 1, 1 }.SelectMany(BitConverter.GetBytes).ToArray());
+            writer.Write((short)1);
+            writer.Write((short)1);
             writer.Write(22050);
             writer.Write(44100);
-            writer.Write(new short[] { 2, 16 }.SelectMany(BitConverter.GetBytes).ToArray());
+            writer.Write((short)2);
+            writer.Write((short)16);
             writer.Write("LIST".ToCharArray());
             writer.Write(5);
             writer.Write(new byte[] { 9, 9, 9, 9, 9, 0 });

@@ -25,7 +25,7 @@ namespace AudioTester
             using (BinaryReader reader = new BinaryReader(File.OpenRead(file)))
             {
                 byte[] header = reader.ReadBytes(12);
-                if (header.Length < 12 || Encoding.ASCII.GetString(header, 0, 4) != "RIFF" || Encoding.ASCII.GetString(header, 8, 4) != "WAVE")
+                if (Encoding.ASCII.GetString(header, 0, 4) != "RIFF" || Encoding.ASCII.GetString(header, 8, 4) != "WAVE")
                     throw new InvalidDataException(file + " is not a wave file.");
                 Wave wave = new Wave();
                 while (true)
