@@ -589,7 +589,7 @@ public sealed class AudioStudyForm : Form
                         labelPlaybackBar.BringToFront();
                         playbackPhase = PlaybackPhase.Idle;
                         labelTestStatus.Text = string.Empty;
-                        StopRecord();
+                        StopPlayback();
                     }
                     else if (labelPlaybackBar.Width >= panelBar1.Width)
                     {
