@@ -110,7 +110,7 @@ public sealed class AudioStudyForm : Form
       pictureBoxAlternateLogo.Location = pGeniusLogo.Location;
       pictureBoxAlternateLogo.Visible = false;
       
-      // The same registry value is read again in volumeButtonProperty to pick the window title.
+      // The same registry value is read again in LoadLocalizedStrings to pick the window title.
       // Both checks must agree so the logo and the title match. A missing key counts as the
       // default branch.
       RegistryKey ky_edcguard = Registry.LocalMachine.OpenSubKey(RegistryPaths.cn() + Constants.solraZoGuardPath, false);
@@ -201,7 +201,7 @@ public sealed class AudioStudyForm : Form
       this.myTimer.Interval = 110;
 
       #endregion
-      volumeButtonProperty();
+      LoadLocalizedStrings();
       UpdateDisplay( );
       this.Visible = true;
     }
@@ -335,10 +335,10 @@ public sealed class AudioStudyForm : Form
       parentForm.m_ContextualHelpTooltip.SetToolTip(trackBarVolume , trackBarVolume.Value.ToString());
     }
     /// <summary>
-    /// Despite its name, this method loads every localized caption and message the form uses. It
+    /// Loads every localized caption and message the form uses. It
     /// must run before UpdateDisplay, which reads these fields.
     /// </summary>
-    private void volumeButtonProperty()
+    private void LoadLocalizedStrings()
     {
       RegistryKey ky = Registry.LocalMachine.OpenSubKey(RegistryPaths.cn() + Constants.solraZoGuardPath, false);
       if (ky != null)

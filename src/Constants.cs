@@ -1,5 +1,5 @@
 /// <summary>
-/// The edition value that Wizard_Load and volumeButtonProperty read from the registry, and the word
+/// The edition value that Wizard_Load and LoadLocalizedStrings read from the registry, and the word
 /// of the title that the other edition replaces.
 /// </summary>
 internal static class Constants
