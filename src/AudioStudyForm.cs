@@ -36,8 +36,8 @@ public sealed class AudioStudyForm : Form
     private Panel panelBottomBar;
     private Label LabelActiveDevice;
     private Button buttonPrevious;
+    private Button buttonFinish;
     private Button buttonNext;
-    private Button buttonBack;
     private Label labelVolume;
     private Label labelDevice;
     private Panel panelBar1;
@@ -179,17 +179,16 @@ public sealed class AudioStudyForm : Form
       this.labelTestStatus.Location = new Point(this.trackBarVolume.Left, this.panelBottomBar.Top - this.labelTestStatus.Height - 3);
       this.labelTestStatus.Width = this.trackBarVolume.Width;
       this.labelTestStatus.Text = string.Empty;
-      this.buttonNext.Location = new Point(this.buttonNext.Parent.Width - this.buttonNext.Width - 20,
-                                         (this.buttonNext.Parent.Height - this.buttonNext.Height) / 2);
-      this.buttonNext.Click += new EventHandler(buttonNext_Click); 
+      this.buttonFinish.Location = new Point(this.buttonFinish.Parent.Width - this.buttonFinish.Width - 20,
+                                         (this.buttonFinish.Parent.Height - this.buttonFinish.Height) / 2);
+      this.buttonFinish.Click += new EventHandler(buttonFinish_Click); 
 
-      this.buttonBack.Location = new Point(250, this.buttonNext.Top);
-      this.buttonPrevious.Location = new Point(this.buttonBack.Left - this.buttonPrevious.Width - 5, this.buttonNext.Top);
+      this.buttonNext.Location = new Point(250, this.buttonFinish.Top);
+      this.buttonPrevious.Location = new Point(this.buttonNext.Left - this.buttonPrevious.Width - 5, this.buttonFinish.Top);
 
       this.buttonPrevious.Enabled = false;
-      // buttonBack is the forward button: its text is "NEXT" and it is wired to ClickNext. It is
-      // only useful when there is more than one device to step through.
-      this.buttonBack.Enabled = activeDeviceList.Count > 1;
+      // buttonNext is only useful when there is more than one device to step through.
+      this.buttonNext.Enabled = activeDeviceList.Count > 1;
 
       this.LabelActiveDevice.Location = new Point(10, (this.LabelActiveDevice.Parent.Height - this.LabelActiveDevice.Height) / 2); ;
       this.LabelActiveDevice.Visible = true;
@@ -243,7 +242,7 @@ public sealed class AudioStudyForm : Form
       activeComboTabIndex += device_index;
        UpdateDisplay( );
       buttonPrevious.Enabled = !activeComboTabIndex.Equals(0);
-      buttonBack.Enabled = !activeComboTabIndex.Equals(activeDeviceList.Count - 1);
+      buttonNext.Enabled = !activeComboTabIndex.Equals(activeDeviceList.Count - 1);
     }
 
     /// <summary>
@@ -363,9 +362,9 @@ public sealed class AudioStudyForm : Form
       }
       this.m_titleLabel.Text = localization.GetString("CONNECT", string.Empty);
       this.m_headingInfoLabel.Text = localization.GetString("TEST_RECORDING", string.Empty);
-      this.buttonBack.Text = localization.GetString("NEXT", string.Empty);
+      this.buttonNext.Text = localization.GetString("NEXT", string.Empty);
       this.buttonPrevious.Text = localization.GetString("BACK", string.Empty);
-      this.buttonNext.Text = localization.GetString("FINISH_BUTTON", string.Empty);
+      this.buttonFinish.Text = localization.GetString("FINISH_BUTTON", string.Empty);
       this.buttonRecord.Text = localization.GetString("STARTBUTTON", string.Empty);
       testRecordOKCaption = localization.GetString("STARTBUTTON", string.Empty);
       testRecordInProgress = localization.GetString("TEST_RECORD_INPROGRESS", string.Empty);
@@ -397,16 +396,16 @@ public sealed class AudioStudyForm : Form
       {
         case PlaybackPhase.Idle:
           UpdateDevice(0);
-          buttonNext.Enabled = true;
+          buttonFinish.Enabled = true;
           buttonRecord.Enabled = true;
           buttonRecord.Text = testRecordOKCaption;
           labelTestStatus.Text = string.Empty;
           break;
         case PlaybackPhase.Playback:
         case PlaybackPhase.Recording:
-          buttonBack.Enabled = false;
-          buttonPrevious.Enabled = false;
           buttonNext.Enabled = false;
+          buttonPrevious.Enabled = false;
+          buttonFinish.Enabled = false;
           buttonRecord.Text = testRecordInProgress;
           break;
       }
@@ -507,7 +506,7 @@ public sealed class AudioStudyForm : Form
         parentForm.m_ContextualHelpTooltip.SetToolTip(tb, tb.Value.ToString());
     }
 
-    private void buttonNext_Click(object sender, System.EventArgs e)
+    private void buttonFinish_Click(object sender, System.EventArgs e)
     {
       Close();
     }
@@ -696,10 +695,10 @@ public sealed class AudioStudyForm : Form
       this.m_headingInfoLabel = new System.Windows.Forms.Label();
       this.m_titleLabel = new System.Windows.Forms.Label();
       this.panelBottomBar = new System.Windows.Forms.Panel();
-      this.buttonBack = new System.Windows.Forms.Button();
+      this.buttonNext = new System.Windows.Forms.Button();
       this.LabelActiveDevice = new System.Windows.Forms.Label();
       this.buttonPrevious = new System.Windows.Forms.Button();
-      this.buttonNext = new System.Windows.Forms.Button();
+      this.buttonFinish = new System.Windows.Forms.Button();
       this.labelVolume = new System.Windows.Forms.Label();
       this.labelDevice = new System.Windows.Forms.Label();
       this.panelBar1 = new System.Windows.Forms.Panel();
@@ -782,24 +781,24 @@ public sealed class AudioStudyForm : Form
       // 
       // panelBottomBar
       // 
-      this.panelBottomBar.Controls.Add(this.buttonBack);
+      this.panelBottomBar.Controls.Add(this.buttonNext);
       this.panelBottomBar.Controls.Add(this.LabelActiveDevice);
       this.panelBottomBar.Controls.Add(this.buttonPrevious);
-      this.panelBottomBar.Controls.Add(this.buttonNext);
+      this.panelBottomBar.Controls.Add(this.buttonFinish);
       this.panelBottomBar.Location = new System.Drawing.Point(12, 188);
       this.panelBottomBar.Name = "panelBottomBar";
       this.panelBottomBar.Size = new System.Drawing.Size(623, 60);
       this.panelBottomBar.TabIndex = 5;
       // 
-      // buttonBack
+      // buttonNext
       // 
-      this.buttonBack.Location = new System.Drawing.Point(312, 17);
-      this.buttonBack.Name = "buttonBack";
-      this.buttonBack.Size = new System.Drawing.Size(130, 26);
-      this.buttonBack.TabIndex = 3;
-      this.buttonBack.Text = "buttonBack";
-      this.buttonBack.UseVisualStyleBackColor = true;
-      this.buttonBack.Click += new System.EventHandler(this.ClickNext);
+      this.buttonNext.Location = new System.Drawing.Point(312, 17);
+      this.buttonNext.Name = "buttonNext";
+      this.buttonNext.Size = new System.Drawing.Size(130, 26);
+      this.buttonNext.TabIndex = 3;
+      this.buttonNext.Text = "buttonNext";
+      this.buttonNext.UseVisualStyleBackColor = true;
+      this.buttonNext.Click += new System.EventHandler(this.ClickNext);
       // 
       // LabelActiveDevice
       // 
@@ -822,14 +821,14 @@ public sealed class AudioStudyForm : Form
       this.buttonPrevious.UseVisualStyleBackColor = true;
       this.buttonPrevious.Click += new System.EventHandler(this.ClickPrevious);
       // 
-      // buttonNext
+      // buttonFinish
       // 
-      this.buttonNext.Location = new System.Drawing.Point(507, 17);
-      this.buttonNext.Name = "buttonNext";
-      this.buttonNext.Size = new System.Drawing.Size(102, 26);
-      this.buttonNext.TabIndex = 0;
-      this.buttonNext.Text = "buttonNext";
-      this.buttonNext.UseVisualStyleBackColor = true;
+      this.buttonFinish.Location = new System.Drawing.Point(507, 17);
+      this.buttonFinish.Name = "buttonFinish";
+      this.buttonFinish.Size = new System.Drawing.Size(102, 26);
+      this.buttonFinish.TabIndex = 0;
+      this.buttonFinish.Text = "buttonFinish";
+      this.buttonFinish.UseVisualStyleBackColor = true;
       // 
       // labelVolume
       // 

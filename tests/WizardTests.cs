@@ -134,7 +134,7 @@ public class WizardTests : IDisposable
     public void FinishClosesTheWizard()
     {
         Open("Speakers");
-        Find<Button>("buttonNext").PerformClick();
+        Find<Button>("buttonFinish").PerformClick();
         Assert.True(wizard.IsDisposed);
     }
 
@@ -143,7 +143,7 @@ public class WizardTests : IDisposable
     {
         window.HeadsetMicrophoneVolume.Value = 70;
         Open("Speakers", "Headset Mic", "Headset Phones");
-        Button next = Find<Button>("buttonBack");
+        Button next = Find<Button>("buttonNext");
         Button back = Find<Button>("buttonPrevious");
         Assert.False(back.Enabled);
 
@@ -172,7 +172,7 @@ public class WizardTests : IDisposable
         try
         {
             Open("Speakers");
-            Find<Button>("buttonBack").PerformClick();
+            Find<Button>("buttonNext").PerformClick();
         }
         finally
         {
@@ -208,7 +208,7 @@ public class WizardTests : IDisposable
         heard.Data.AddRange(new byte[] { 1, 0, 2, 0, 3, 0 });
         heard.Write(Path.Combine(folder, "Headset Mic.wav"));
         Open("Speakers", "Headset Mic");
-        Find<Button>("buttonBack").PerformClick();
+        Find<Button>("buttonNext").PerformClick();
         StartAndTickToTheEnd();
         Assert.Equal(heard.Data, Wave.Read(Path.Combine(folder, "Speakers.wav")).Data);
     }
@@ -220,12 +220,12 @@ public class WizardTests : IDisposable
         Button start = Find<Button>("buttonRecord");
         start.PerformClick();
         Raise(Timer(), "OnTick");
-        Assert.False(Find<Button>("buttonBack").Enabled);
+        Assert.False(Find<Button>("buttonNext").Enabled);
 
         start.PerformClick();
         Assert.False(Timer().Enabled);
-        Assert.True(Find<Button>("buttonBack").Enabled);
         Assert.True(Find<Button>("buttonNext").Enabled);
+        Assert.True(Find<Button>("buttonFinish").Enabled);
         Assert.Equal(localization.GetString("STARTBUTTON", null), start.Text);
     }
 
