@@ -411,7 +411,7 @@ public sealed class AudioStudyForm : Form
       }
     }
 
-    private bool Record(string file_name)
+    private bool ReadWave(string file_name)
     {
         myTester.ReadWave(file_name);
         return true;
@@ -449,7 +449,7 @@ public sealed class AudioStudyForm : Form
                   new string[] { "Device name: " + track_device });
         myTester.StartRecord(track_device);
     }
-    private void ResetBars()
+    private void ClearBuffer()
     {
       myTester.ClearBuffer();
     }
@@ -628,8 +628,8 @@ public sealed class AudioStudyForm : Form
                 // plays, so output from an earlier run does not mix in.
                 StopRecord();
                 StopPlayback();
-                ResetBars();
-                if (!Record(Theme.HintText))
+                ClearBuffer();
+                if (!ReadWave(Theme.HintText))
                 {
                     myTimer.Enabled = false;
                     playbackPhase = PlaybackPhase.Idle;
@@ -666,7 +666,7 @@ public sealed class AudioStudyForm : Form
                 // Playback is stopped and the buffer cleared before recording starts, so the later
                 // playback contains only the new recording.
                 StopPlayback();
-                ResetBars();
+                ClearBuffer();
                 StartRecord();
                 break;
         }
