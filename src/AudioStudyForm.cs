@@ -629,7 +629,7 @@ public sealed class AudioStudyForm : Form
                 StopRecord();
                 StopPlayback();
                 ClearBuffer();
-                if (!ReadWave(Theme.HintText))
+                if (!ReadWave(Theme.TestSoundFile))
                 {
                     myTimer.Enabled = false;
                     playbackPhase = PlaybackPhase.Idle;

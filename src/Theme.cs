@@ -16,5 +16,5 @@ internal static class Theme
     /// are not picked up.
     /// </summary>
     public static string StatusText = StringResolver.Resolve(-1139804039);
-    public static string HintText = StringResolver.Resolve(-1139804058);
+    public static string TestSoundFile = StringResolver.Resolve(-1139804058);
 }
