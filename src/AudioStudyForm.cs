@@ -190,7 +190,7 @@ public sealed class AudioStudyForm : Form
       // buttonNext is only useful when there is more than one device to step through.
       this.buttonNext.Enabled = activeDeviceList.Count > 1;
 
-      this.LabelActiveDevice.Location = new Point(10, (this.LabelActiveDevice.Parent.Height - this.LabelActiveDevice.Height) / 2); ;
+      this.LabelActiveDevice.Location = new Point(10, (this.LabelActiveDevice.Parent.Height - this.LabelActiveDevice.Height) / 2);
       this.LabelActiveDevice.Visible = true;
       this.LabelActiveDevice.ForeColor = Theme.BorderColor;
 
@@ -233,13 +233,13 @@ public sealed class AudioStudyForm : Form
     }
 
     /// <summary>
-    /// device_index is a relative move (-1, 0 or +1), not an absolute index. Zero just redraws the
+    /// offset is a relative move (-1, 0 or +1). Zero just redraws the
     /// page and recomputes the enabled state of the navigation buttons. Nothing here clamps the
     /// index; the disabled buttons at either end keep it in range.
     /// </summary>
-    void UpdateDevice(int device_index)
+    void UpdateDevice(int offset)
     {
-      activeComboTabIndex += device_index;
+      activeComboTabIndex += offset;
        UpdateDisplay( );
       buttonPrevious.Enabled = !activeComboTabIndex.Equals(0);
       buttonNext.Enabled = !activeComboTabIndex.Equals(activeDeviceList.Count - 1);
